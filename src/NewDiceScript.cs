@@ -1,7 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
 using Pixelplacement;
-using UnityEngine.Audio;
 
 public class NewDiceScript : MonoBehaviour
 {

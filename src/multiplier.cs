@@ -350,7 +350,7 @@ public class multiplier : MonoBehaviour
 
         HideBanner();
 
-        UnlockImage.sprite = UnlockAndGoLevel[2];
+        UnlockImage.sprite = UnlockAndGoLevel[1];
 
         tavernLockBtnImages.gameObject.SetActive(false);
 
