@@ -33,7 +33,7 @@ namespace UnityEngine
                     Call(behaviour, "Update");
             foreach (Coroutine coroutine in coroutines.ToArray())
                 if (!coroutine.owner.gameObject.activeInHierarchy) coroutines.Remove(coroutine);
-                else if ((coroutine.wait -= Time.deltaTime) <= 0f) Resume(coroutine);
+                else if (Time.time >= coroutine.resumeAt) Resume(coroutine);
             Pixelplacement.Tween.Advance(Time.deltaTime);
             Input.down.Clear();
         }
@@ -67,7 +67,7 @@ namespace UnityEngine
         static void Resume(Coroutine coroutine)
         {
             if (!coroutine.routine.MoveNext()) coroutines.Remove(coroutine);
-            else coroutine.wait = (coroutine.routine.Current as WaitForSeconds)?.seconds ?? 0f;
+            else coroutine.resumeAt = Time.time + ((coroutine.routine.Current as WaitForSeconds)?.seconds ?? 0f);
         }
 
         static IEnumerable<MonoBehaviour> Behaviours(GameObject gameObject)

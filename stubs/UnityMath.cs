@@ -100,7 +100,7 @@ namespace UnityEngine
         static float Wrap(float degrees)
         {
             float d = (float)System.Math.Round(degrees, 4) % 360f;
-            return d < 0f ? d + 360f : d;
+            return d < 0f ? d + 360f : d + 0f; // + 0 turns -0 into 0
         }
     }
 

@@ -231,7 +231,7 @@ namespace UnityEngine
     {
         internal MonoBehaviour owner;
         internal IEnumerator routine;
-        internal float wait;
+        internal float resumeAt;
     }
 
     public class WaitForSeconds
