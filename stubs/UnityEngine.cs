@@ -73,7 +73,7 @@ namespace UnityEngine
         static IEnumerable<MonoBehaviour> Behaviours(GameObject gameObject)
         {
             foreach (Component component in gameObject.components.ToArray())
-                if (component is MonoBehaviour behaviour && behaviour.enabled && gameObject.activeInHierarchy)
+                if (component is MonoBehaviour behaviour && gameObject.activeInHierarchy)
                     yield return behaviour;
         }
 
@@ -103,7 +103,7 @@ namespace UnityEngine
         public static bool GetKeyDown(string name) { return down.Contains(name); }
     }
 
-    public enum ForceMode { Force, Acceleration, Impulse, VelocityChange }
+    public enum ForceMode { Force, Impulse }
 
     // Not simulated: a torque turns the body by the impulse read as Euler degrees, a force moves
     // nothing, and the body sleeps from the first physics step after its last force or torque.
@@ -157,9 +157,9 @@ namespace UnityEngine
         public void PlayOneShot(AudioClip clip) { played.Add(clip); }
     }
 
-    public class Camera : Behaviour { }
+    public class Camera : Component { }
 
-    public class CanvasGroup : Behaviour
+    public class CanvasGroup : Component
     {
         float value = 1f;
 
@@ -188,12 +188,12 @@ namespace UnityEngine
 
 namespace UnityEngine.UI
 {
-    public class Image : Behaviour
+    public class Image : Component
     {
         public Sprite sprite;
     }
 
-    public class Text : Behaviour
+    public class Text : Component
     {
         public string text = "";
     }

@@ -130,7 +130,7 @@ namespace UnityEngine
         public const float Rad2Deg = (float)(180.0 / System.Math.PI);
 
         public static float Max(float a, float b) { return a > b ? a : b; }
-        public static float Max(params float[] values) { return values.Length == 0 ? 0f : System.Linq.Enumerable.Max(values); }
+        public static float Max(params float[] values) { return System.Linq.Enumerable.Max(values); }
 
         // t is clamped to 0..1.
         public static float Lerp(float a, float b, float t) { return a + (b - a) * System.Math.Clamp(t, 0f, 1f); }
@@ -149,7 +149,7 @@ namespace UnityEngine
         // Ints leave out the top.
         public static int Range(int minInclusive, int maxExclusive)
         {
-            return maxExclusive <= minInclusive ? minInclusive : generator.Next(minInclusive, maxExclusive);
+            return generator.Next(minInclusive, maxExclusive);
         }
     }
 }
