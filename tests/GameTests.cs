@@ -44,6 +44,12 @@ public class GameTests
         return scene.sounds.played.Select(clip => clip.name).ToList();
     }
 
+    // Each score die as the face its sprite shows and its count text: "face:count".
+    static IEnumerable<string> Shown(List<GameObject> scoreDice)
+    {
+        return scoreDice.Select(d => d.GetComponentInChildren<Image>().sprite.name + ":" + d.GetComponentInChildren<Text>().text);
+    }
+
     static void Near(Vector3 expected, Vector3 actual)
     {
         Vector3 difference = expected - actual;
@@ -95,12 +101,7 @@ public class GameTests
         Assert.Equal(8, faces.Length);
         Assert.Equal(faces.Sum(), multi.scoreTotal);
         int[] tally = Tally(faces);
-        Assert.Equal(tally.Count(n => n > 0), multi.scoreObjs.Count);
-        foreach (GameObject scoreDie in multi.scoreObjs)
-        {
-            int face = int.Parse(scoreDie.GetComponentInChildren<Image>().sprite.name);
-            Assert.Equal(tally[face - 1].ToString(), scoreDie.GetComponentInChildren<Text>().text);
-        }
+        Assert.Equal(Enumerable.Range(1, 6).Where(face => tally[face - 1] > 0).Select(face => face + ":" + tally[face - 1]), Shown(multi.scoreObjs));
     }
 
     [Fact]
@@ -111,25 +112,16 @@ public class GameTests
         Press("p");
         Press("space");
         Assert.Empty(multi.objs);
-        Assert.Equal(2, multi.bigScoreObjs.Count);
-        for (int i = 0; i < 2; i++)
-        {
-            Assert.Same(multi.DiceFaces[multi.DiceResults[i] - 1], multi.bigScoreObjs[i].GetComponentInChildren<Image>().sprite);
-            Assert.Equal("", multi.bigScoreObjs[i].GetComponentInChildren<Text>().text);
-        }
+        Assert.Equal(2, multi.DiceResults.Length);
+        Assert.Equal(multi.DiceResults.Select(face => face + ":"), Shown(multi.bigScoreObjs));
         Assert.Equal("-" + multi.DiceResults.Sum() + "-", multi.totalSum.text);
 
         List<GameObject> before = multi.bigScoreObjs;
         for (int i = 0; i < 4; i++) multi.SettingsNumberOfDiceUp();
         Press("space");
         Assert.All(before, bigDie => Assert.False(bigDie.activeInHierarchy));
-        Assert.Equal(6, multi.bigScoreObjs.Count);
         int[] tally = Tally(multi.DiceResults);
-        for (int i = 0; i < 6; i++)
-        {
-            Assert.Same(multi.DiceFaces[i], multi.bigScoreObjs[i].GetComponentInChildren<Image>().sprite);
-            Assert.Equal(tally[i].ToString(), multi.bigScoreObjs[i].GetComponentInChildren<Text>().text);
-        }
+        Assert.Equal(Enumerable.Range(1, 6).Select(face => face + ":" + tally[face - 1]), Shown(multi.bigScoreObjs));
         Assert.Equal(multi.DiceResults.Sum(), multi.scoreTotal);
     }
 
