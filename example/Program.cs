@@ -53,8 +53,8 @@ public static class Program
     {
         multiplier multi = scene.multi;
         Console.WriteLine("  dice: " + string.Join(" ", multi.objs.Where(d => d.activeInHierarchy).Select(d => d.GetComponent<NewDiceScript>().currentValue))
-            + " | total " + multi.totalSum.text + " | labels: " + multi.adDice.text + " " + multi.adDiceStatic.text + " / " + Regex.Replace(multi.diceNum.text, "<.*?>", "")
-            + " / settings " + multi.diceNumSettings.text);
+            + " | total " + Faded(multi.ScoreTotal, multi.totalSum.text) + " | labels: " + Faded(multi.DicesNumber, multi.adDice.text + " " + multi.adDiceStatic.text)
+            + " / " + Faded(multi.DicesTogether, Regex.Replace(multi.diceNum.text, "<.*?>", "")) + " / settings " + multi.diceNumSettings.text);
         Console.WriteLine("  scoreboard: small [" + ScoreDice(multi.scoreObjs) + "] big [" + ScoreDice(multi.bigScoreObjs) + "]");
         Console.WriteLine("  panels: settings " + Open(multi.settings) + ", purchase " + Open(multi.tavern) + (multi.tavern.activeSelf ? " at " + multi.price.text : "")
             + ", rate " + Open(multi.rate) + " | sprites: music " + multi.MusicOnOffImage.sprite?.name + ", animation " + multi.AnimationOnOffImage.sprite?.name
@@ -77,6 +77,9 @@ public static class Program
             return d.GetComponentInChildren<Image>().sprite.name + (count.Length == 0 ? "" : "x" + count);
         }));
     }
+
+    // Text on a faded-out group is marked as hidden.
+    static string Faded(CanvasGroup group, string text) { return text + (group.alpha <= 0f ? " (hidden)" : ""); }
 
     static string Open(GameObject panel) { return panel.activeSelf ? "open" : "closed"; }
 }
