@@ -689,11 +689,15 @@ public class multiplier : MonoBehaviour
 
             if (AnimOnOffControll)
             {
-                DiceToDestroy = objs[objs.Count - 1];
-                DiceHopperIntro();               
-                // Removed from the list at once, while the die itself is destroyed after the
-                // tween.
-                objs.RemoveAt(objs.Count - 1); //Removes the item at the last index 
+                // The list is empty before the first throw and after one without animation.
+                if (objs.Count > 0)
+                {
+                    DiceToDestroy = objs[objs.Count - 1];
+                    DiceHopperIntro();               
+                    // Removed from the list at once, while the die itself is destroyed after the
+                    // tween.
+                    objs.RemoveAt(objs.Count - 1); //Removes the item at the last index 
+                }
                 writeAdDice();
             }
             else //if no Animation
@@ -713,12 +717,14 @@ public class multiplier : MonoBehaviour
         // Grows over 0.2 s, then shrinks to zero in 0.05 s starting at 0.2 s; the die is destroyed
         // when the shrink ends.
         Tween.LocalScale(DiceToDestroy.transform, scaleTemp, 0.2f, 0, Tween.EaseIn);
-        Tween.LocalScale(DiceToDestroy.transform, Vector3.zero, 0.05f, 0.2f, Tween.EaseIn, completeCallback: DiceVanish);
+        // Each callback destroys its own die, as a second removal overwrites DiceToDestroy.
+        GameObject dice = DiceToDestroy;
+        Tween.LocalScale(DiceToDestroy.transform, Vector3.zero, 0.05f, 0.2f, Tween.EaseIn, completeCallback: () => DiceVanish(dice));
             
     }
-    private void DiceVanish()
+    private void DiceVanish(GameObject dice)
     {
-        Destroy(DiceToDestroy);
+        Destroy(dice);
     }
 
     public void DiceThrower()  //all scoreboard control 

@@ -178,6 +178,11 @@ public class GameTests
         Assert.Equal(1, multi.totalNumberOfDices);
         Assert.True(multi.objs[0].activeInHierarchy);
         Assert.Single(Sounds(scene), "pop");
+
+        // Before any throw the list of dice is empty, and only the count drops.
+        multi = Scene().multi;
+        Press("a");
+        Assert.Equal("1 DICE", multi.adDice.text + " " + multi.adDiceStatic.text);
     }
 
     [Fact]
