@@ -55,13 +55,13 @@ public class NewDiceScript : MonoBehaviour
     /// </summary>
     int CalcSideUp()
     {
-        float dotUp = Vector3.Dot(transform.forward, Vector3.up);
+        float dotForward = Vector3.Dot(transform.forward, Vector3.up);
 
-        if (dotUp > 0.5f)
+        if (dotForward > 0.5f)
         {
             return 2;
         }
-        else if (dotUp < -0.5f)
+        else if (dotForward < -0.5f)
         {
             return 5;
         }
@@ -77,13 +77,13 @@ public class NewDiceScript : MonoBehaviour
             return 6;
         }
 
-        float dotForward = Vector3.Dot(transform.up, Vector3.up);
+        float dotUp = Vector3.Dot(transform.up, Vector3.up);
 
-        if (dotForward > 0.5f)
+        if (dotUp > 0.5f)
         {
             return 3;
         }
-        else if (dotForward < -0.5f)
+        else if (dotUp < -0.5f)
         {
             return 4;
         }

@@ -74,13 +74,13 @@ public class NewDiceScript2 : MonoBehaviour
     /// </summary>
     int CalcSideUp()
     {
-        float dotUp = Vector3.Dot(transform.forward, Vector3.up);
+        float dotForward = Vector3.Dot(transform.forward, Vector3.up);
 
-        if (dotUp > 0.5f)
+        if (dotForward > 0.5f)
         {
             return 1;
         }
-        else if (dotUp < -0.5f)
+        else if (dotForward < -0.5f)
         {
             return 3;
         }
@@ -96,13 +96,13 @@ public class NewDiceScript2 : MonoBehaviour
             return 2;
         }
 
-        float dotForward = Vector3.Dot(transform.up, Vector3.up);
+        float dotUp = Vector3.Dot(transform.up, Vector3.up);
 
-        if (dotForward > 0.5f)
+        if (dotUp > 0.5f)
         {
             return 5;
         }
-        else if (dotForward < -0.5f)
+        else if (dotUp < -0.5f)
         {
             return 6;
         }
