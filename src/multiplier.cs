@@ -561,7 +561,7 @@ public class multiplier : MonoBehaviour
 
             // i % 3 cycles posX through 2.3, 3, 3.7, and each die sits 0.2 higher and 0.65 further
             // back. Example: i = 4 spawns at (7, 4.8, -12.6).
-            GameObject newObj = (GameObject)Instantiate(Dice, new Vector3(4 + posX, 4 + ((float)i * 0.2f), -10f -((float)i*0.65f)), transform.rotation);
+            GameObject newObj = Instantiate(Dice, new Vector3(4 + posX, 4 + (i * 0.2f), -10f -(i*0.65f)), transform.rotation);
 
             newObj.name = "Dice" + i;
 
@@ -605,7 +605,7 @@ public class multiplier : MonoBehaviour
 
             if (AnimOnOffControll)
             {
-                GameObject newObj = (GameObject)Instantiate(Dice,
+                GameObject newObj = Instantiate(Dice,
                 new Vector3(7f, 4f, -10), Quaternion.Euler(new Vector3(Random.Range(0, 360), Random.Range(0, 360), Random.Range(0, 360))));
                 newObj.transform.localScale = new Vector3(DiceScaler, DiceScaler, DiceScaler);
                 newObj.GetComponent<Rigidbody>().AddForce(new Vector3(-4, 8, 14), ForceMode.Impulse);  //HorisontalPull;raisedHeight;Less Left Force
@@ -1073,7 +1073,7 @@ public class multiplier : MonoBehaviour
                 for (int i = 0; i < totalNumberOfDices; i++)
                 {
 
-                    GameObject newDiceScore = (GameObject)Instantiate(noAnimDice_Left,
+                    GameObject newDiceScore = Instantiate(noAnimDice_Left,
                transform.position, transform.rotation); //bigScore dice created
                     // Parented before localPosition is set, so the position is relative to the
                     // noAnim canvas.
@@ -1106,7 +1106,7 @@ public class multiplier : MonoBehaviour
                         // the -65/+65 columns.
                         if (i % 2 == 0)
                         {
-                            GameObject newDiceScore = (GameObject)Instantiate(noAnimDice_Left, //noAnimLeft
+                            GameObject newDiceScore = Instantiate(noAnimDice_Left, //noAnimLeft
                                    transform.position, transform.rotation); //bigScore dice created
                             newDiceScore.transform.SetParent(noAnim.transform);
 
@@ -1125,7 +1125,7 @@ public class multiplier : MonoBehaviour
                     }
                         else
                         {
-                            GameObject newDiceScore = (GameObject)Instantiate(noAnimDice_Right, //noAnimLeft
+                            GameObject newDiceScore = Instantiate(noAnimDice_Right, //noAnimLeft
                                    transform.position, transform.rotation); //bigScore dice created
                             newDiceScore.transform.SetParent(noAnim.transform);
 
@@ -1165,7 +1165,7 @@ public class multiplier : MonoBehaviour
 
     GameObject ScoreDuplicator(int i)
     {
-        GameObject newDiceScore = (GameObject)Instantiate(SmallScoreDice,
+        GameObject newDiceScore = Instantiate(SmallScoreDice,
                transform.position, transform.rotation);             //instantiating the small (Founded)combination dices
         newDiceScore.transform.SetParent(canvas.transform);         //parenting all small (Founded)combination dices objects to our canvas
 
