@@ -287,7 +287,7 @@ public class multiplier : MonoBehaviour
 
                 Tween.CanvasGroupAlpha(fader, 1, 0.15f, 0f, Tween.EaseInOut, completeCallback: () =>
                 {
-                    TavernFirsRun();
+                    TavernFirstRun();
 
                 });
                 Tween.CanvasGroupAlpha(fader, 0, 0.4f, 0.3f);
@@ -299,7 +299,7 @@ public class multiplier : MonoBehaviour
         }
     }
 
-    void TavernFirsRun()
+    void TavernFirstRun()
     {
         SceneManager.LoadSceneAsync(3, LoadSceneMode.Additive);
         SceneManager.UnloadSceneAsync(2);
@@ -346,7 +346,7 @@ public class multiplier : MonoBehaviour
     public void UnlockedTavern()
     {
     
-        TavernFirsRun();
+        TavernFirstRun();
 
         HideBanner();
 
@@ -510,7 +510,7 @@ public class multiplier : MonoBehaviour
             DiceListOneToSix[i] = 0; //clearing previous scores
         }
 
-        DiceMumDisplay();
+        DiceNumDisplay();
 
         cameraMove = false; //hold camera so it does not move until all dices stop
 
@@ -629,7 +629,7 @@ public class multiplier : MonoBehaviour
             {
                 // Without animation only the label changes; the new count is used at the next
                 // throw.
-                DiceMumDisplay();
+                DiceNumDisplay();
             }
                   
         }
@@ -651,7 +651,7 @@ public class multiplier : MonoBehaviour
         }
     }
 
-    void DiceMumDisplay()
+    void DiceNumDisplay()
     {
         if (totalNumberOfDices > 1)
         {
@@ -702,7 +702,7 @@ public class multiplier : MonoBehaviour
             }
             else //if no Animation
             {
-                DiceMumDisplay();
+                DiceNumDisplay();
             }
 
         }
