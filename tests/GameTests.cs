@@ -1,4 +1,4 @@
-// One test a job of the dice game, each through the scene that the example sets up, run with the
+// Tests of what the dice game does, each through the scene that the example sets up, run with the
 // stand-in engine's frames and keys. The engine is static, so the tests run one at a time.
 using System;
 using System.Collections.Generic;
